@@ -1,0 +1,126 @@
+using UnityEngine;
+
+
+
+    /// <summary>
+
+    /// Verwaltet "HUD-Eingabe-Profie-Btn"
+
+    /// </summary>
+
+    public class HUDBtnEinstellungProfieScript : MonoBehaviour
+
+    {
+
+
+
+        Color cOriginalColor;
+
+        SpriteRenderer mRenderer;
+
+
+
+        [SerializeField] AudioClip aButtonKlick;
+
+
+
+        [SerializeField] Color cOverColor = Color.red;
+
+
+
+        //Initialisierung
+
+        void Start()
+
+        {
+
+            mRenderer = GetComponent<SpriteRenderer>();
+
+            cOriginalColor = mRenderer.color;
+
+
+
+        }
+
+
+
+        // Update is called once per frame
+
+        //Update: Wird in diesem Skript nicht genutzt
+
+        void Update()
+
+        {
+
+
+
+        }
+
+
+
+        /// <summary>
+
+        /// Wenn HandScript auf Button ist, wird die Farbe geändert
+
+        /// </summary>
+
+        void OnVRMove()
+
+        {
+
+            mRenderer.material.color = cOverColor;
+
+        }
+
+
+        ///// <summary>
+
+        ///// Wenn HandScript Click auf Button, wird die Profie-Einstellung ein oder ausgeschalten
+
+        ///// </summary>
+
+        void OnVREnter()
+
+        {
+
+
+
+            AudioSource.PlayClipAtPoint(aButtonKlick, transform.position, 1f);
+
+            if (GlobalVar.globalOperationProfie == true)
+
+            {
+
+                GlobalVar.globalOperationProfie = false;
+
+            }
+
+            else
+
+            {
+
+                GlobalVar.globalOperationProfie = true;
+
+            }
+
+
+
+            Debug.Log(GlobalVar.globalOperationProfie);
+
+
+
+        }
+
+
+
+        //  Wenn HandScript den Button verlässt, wird die ursprüngliche Farbe gesetzt
+
+        void OnVRExit()
+
+        {
+
+            mRenderer.material.color = cOriginalColor;
+
+        }
+
+    }

@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class Level5StoryScript : MonoBehaviour
+{
+    [SerializeField]
+    private Transform hFlieger;
+    [SerializeField]
+    private Transform hZiel;
+
+    [SerializeField]
+    private AudioSource aLevelgSound;
+    [SerializeField]
+    private AudioSource aErfolgSound;
+
+    private bool bZielErreicht;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        aErfolgSound.Stop();
+        aLevelgSound.Play();
+
+        if (GlobalVar.globalOperationProfie)
+        {
+            GlobalVar.globalMisselFlackDistance = 900;
+            GlobalVar.globalMisselFlackLadezeit = 80;
+        }
+        else
+        {
+            GlobalVar.globalMisselFlackDistance = 700;
+            GlobalVar.globalMisselFlackLadezeit = 150;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        float distance = Vector3.Distance(hFlieger.position, hZiel.position);
+
+        if (distance < 400f && !bZielErreicht)
+        {
+            GlobalVar.globalZielErreicht = 1;
+            GlobalVar.globalPunkte += 300;
+            aLevelgSound.Stop();
+            aErfolgSound.Play();
+            bZielErreicht = true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class SplashScreen : MonoBehaviour
+{
+    /// <summary>
+    /// Logo, colours, target scene and fade rate are set in the inspector.
+    /// </summary>
+    public Image logo;
+    public Color logoColor;
+    public string _SetScene;
+    public float lerpMultiplier = 0.02f;
+    public Color loadToColor = Color.white;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+}
