@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using TMPro;
 public class LanguageTexte : MonoBehaviour
 {
     public static string Briefing1;

@@ -16,10 +16,17 @@ public class SplashScreen : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        logo.color = logoColor;
     }
 
     // Update is called once per frame
     void Update()
     {
+        // Die Logo-Farbe läuft je Frame um lerpMultiplier zur Zielfarbe, danach wird _SetScene geladen.
+        logo.color = Color.Lerp(logo.color, loadToColor, lerpMultiplier);
+        if (logo.color == loadToColor)
+        {
+            SceneManager.LoadScene(_SetScene);
+        }
     }
 }
