@@ -2,6 +2,8 @@
 // a save folder of the test's own, and the VR hand that points and clicks.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -14,10 +16,13 @@ public abstract class GameTest : IDisposable
     protected HandScript hand;
     protected GameObject pointer;
 
+    static readonly FieldInfo[] globals = typeof(GlobalVar).GetFields(BindingFlags.Public | BindingFlags.Static);
+    static readonly object[] startValues = globals.Select(f => f.GetValue(null)).ToArray();
+
     protected GameTest()
     {
         Engine.Reset();
-        typeof(GlobalVar).TypeInitializer.Invoke(null, null);
+        for (int i = 0; i < globals.Length; i++) globals[i].SetValue(null, startValues[i]);
         Console.SetOut(output);
         Application.persistentDataPath = Directory.CreateTempSubdirectory("stuka").FullName;
     }
@@ -34,7 +39,7 @@ public abstract class GameTest : IDisposable
 
     protected static T Add<T>(string name, float x = 0, float y = 0, float z = 0) where T : Component => Obj(name, x, y, z).AddComponent<T>();
 
-    protected static UnityEngine.UI.Text Text(string name = "Text") => Add<UnityEngine.UI.Text>(name);
+    protected static UnityEngine.UI.Text Label(string name = "Label") => Add<UnityEngine.UI.Text>(name);
 
     // A button the ray can hit: a sprite with a box collider.
     protected static GameObject Button(string name, float x, float y, float z)

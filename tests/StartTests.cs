@@ -16,6 +16,6 @@ public class StartTests : GameTest
         Engine.Run(60);
         Assert.True(GlobalVar.globalViewQuit);
         Assert.InRange(Time.time, 3.9f, 4.2f);
-        Assert.Equal(SceneManager.GetActiveScene().name, IntroScene.Name);
+        Assert.Equal(IntroScene.Name, SceneManager.GetActiveScene().name);
     }
 }
