@@ -50,6 +50,10 @@ public abstract class GameTest : IDisposable
         return go;
     }
 
+    // Reads a private value, as the inspector's debug view shows it.
+    protected static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
     protected static Texture2D Tex(string name) => new Texture2D(1, 1) { name = name };
 
     protected void MakeHand()
