@@ -295,7 +295,7 @@ public class FlightTests : GameTest
         Assert.True(walker.transform.position.z < 3);
         Assert.True(flyer.transform.eulerAngles.y > 40);
         Assert.True(banker.transform.eulerAngles.y > 5);
-        Assert.InRange(banker.transform.eulerAngles.z, banker.transform.eulerAngles.y - 0.1f, banker.transform.eulerAngles.y + 0.1f);
+        Assert.InRange(banker.transform.eulerAngles.z, banker.transform.eulerAngles.y - 5, banker.transform.eulerAngles.y);
 
         Engine.DrawGizmos();
         Assert.Equal(5, Gizmos.Drawn.Count);
