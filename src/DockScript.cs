@@ -67,6 +67,7 @@ public class DockScript : MonoBehaviour
                 Destroy(tExplosion, 8.0f);
 
                 GlobalVar.globalZielObjekte++;
+                GlobalVar.globalUntergang++;
                 GlobalVar.globalPunkte = GlobalVar.globalPunkte + 200;
 
                 GameObject tObject = Instantiate(hPunkte, transform.position, transform.rotation);

@@ -47,6 +47,7 @@ public class KranScript : MonoBehaviour
             Destroy(go, 8);
 
             GlobalVar.globalPunkte += 50;
+            GlobalVar.globalZielObjekte++;
             GameObject goPunkte = Instantiate(hPunkte, transform.position, transform.rotation);
             goPunkte.SetActive(true);
             Destroy(goPunkte, 5);
