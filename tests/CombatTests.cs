@@ -200,7 +200,10 @@ public class CombatTests : GameTest
         Engine.Run(1);
         Assert.InRange(ships[0].transform.position.y, y - 1.51f, y - 1.49f);
         Assert.Equal(1200, GlobalVar.globalPunkte);
-        Engine.Run(100);
+        Engine.Run(50);
+        Assert.True(ships[1] == null);
+        Assert.True(ships[0] && ships[2]);
+        Engine.Run(55);
         Assert.All(ships, s => Assert.True(s == null));
         Assert.Equal(5, GlobalVar.globalUntergang);
     }
