@@ -17,10 +17,9 @@ namespace UnityEngine
         public static float deltaTime => Engine.FrameTime;
         public static float fixedDeltaTime => Engine.FrameTime;
         public static float time => (float)Engine.time;
-        public static int frameCount => Engine.frame;
     }
 
-    public enum KeyCode { None, Tab, Escape, Space, P, UpArrow, DownArrow, RightArrow, LeftArrow }
+    public enum KeyCode { Tab, Escape, Space, P, UpArrow, DownArrow, RightArrow, LeftArrow }
 
     public static class Input
     {

@@ -15,7 +15,6 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t = 0f) => Engine.ScheduleDestroy(obj, t);
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => Engine.Instantiate(original, position, rotation);
-        public static T Instantiate<T>(T original) where T : Object => Engine.Instantiate(original, null, null);
 
         public static bool operator ==(Object a, Object b)
         {
@@ -36,7 +35,6 @@ namespace UnityEngine
         internal bool active = true;
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;

@@ -19,7 +19,6 @@ namespace UnityEngine
         public Vector3 velocity, angularVelocity;
         Vector3 force, torque;
 
-        public void AddForce(Vector3 f) => force += f;
         public void AddRelativeForce(Vector3 f) => force += transform.rotation * f;
         public void AddRelativeTorque(Vector3 t) => torque += transform.rotation * t;
         public void AddRelativeTorque(float x, float y, float z) => AddRelativeTorque(new Vector3(x, y, z));
@@ -95,15 +94,11 @@ namespace UnityEngine
     {
         public Collider collider { get; internal set; }
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
-        public Rigidbody rigidbody => collider.attachedRigidbody;
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public struct RaycastHit
     {
         public Vector3 point { get; internal set; }
-        public float distance { get; internal set; }
         public Collider collider { get; internal set; }
         public Transform transform => collider.transform;
     }
@@ -159,9 +154,8 @@ namespace UnityEngine
                 Engine.SendEvent(p.b.gameObject, "OnTrigger" + phase, p.a);
                 return;
             }
-            Vector3 va = p.a.attachedRigidbody?.velocity ?? Vector3.zero, vb = p.b.attachedRigidbody?.velocity ?? Vector3.zero;
-            Engine.SendEvent(p.a.gameObject, "OnCollision" + phase, new Collision { collider = p.b, relativeVelocity = vb - va });
-            Engine.SendEvent(p.b.gameObject, "OnCollision" + phase, new Collision { collider = p.a, relativeVelocity = va - vb });
+            Engine.SendEvent(p.a.gameObject, "OnCollision" + phase, new Collision { collider = p.b });
+            Engine.SendEvent(p.b.gameObject, "OnCollision" + phase, new Collision { collider = p.a });
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
@@ -174,7 +168,7 @@ namespace UnityEngine
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0 || !Entry(c, origin, d, out float t) || t > best) continue;
                 best = t; found = true;
-                hitInfo = new RaycastHit { point = origin + d * t, distance = t, collider = c };
+                hitInfo = new RaycastHit { point = origin + d * t, collider = c };
             }
             return found;
         }

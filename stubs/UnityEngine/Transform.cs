@@ -35,9 +35,6 @@ namespace UnityEngine
             foreach (var c in children) c.parentTransform = this;
         }
 
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-
         public Vector3 position
         {
             get => parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition);
