@@ -25,7 +25,7 @@ public class ButtonKeyScript : MonoBehaviour {
 	private void OnVREnter()
 	{
 		AudioSource.PlayClipAtPoint(aButtonKlick, transform.position, 1.0f);
-		GlobalVar.globalPilotNameNEU = GlobalVar.globalPilotNameNEU + sKey; // Taste an den Namen anhängen
+		GlobalVar.globalPilotNameNEU = GlobalVar.globalPilotNameNEU + sKey; // append key to name
 	}
 	private void OnVRExit()
 	{

@@ -39,7 +39,7 @@ public class HUDBtnSendenScript : MonoBehaviour
     {
         AudioSource.PlayClipAtPoint(aButtonKlick, transform.position, 1f);
 
-        // Name und Score werden über das DataSendScript an den Score-Server gesendet
+        // DataSendScript sendet Name und Score an den Score-Server
         hSendData.transform.SendMessage("SendData");
 
         OnVRExit();

@@ -22,7 +22,7 @@ public class SplashScreen : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Die Logo-Farbe läuft je Frame um lerpMultiplier zur Zielfarbe, danach wird _SetScene geladen.
+        // The logo colour moves lerpMultiplier of the way to loadToColor each frame; once there, _SetScene loads.
         logo.color = Color.Lerp(logo.color, loadToColor, lerpMultiplier);
         if (logo.color == loadToColor)
         {
