@@ -27,7 +27,11 @@ public abstract class GameTest : IDisposable
         Application.persistentDataPath = Directory.CreateTempSubdirectory("stuka").FullName;
     }
 
-    public virtual void Dispose() => Console.SetOut(console);
+    public virtual void Dispose()
+    {
+        Console.SetOut(console);
+        Directory.Delete(Application.persistentDataPath, true);
+    }
 
     protected static GameObject Obj(string name, float x = 0, float y = 0, float z = 0, bool active = true)
     {
