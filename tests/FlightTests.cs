@@ -138,8 +138,11 @@ public class FlightTests : GameTest
         var water = Add<WaterFollowScript>("Water");
         water.Target = Obj("Flieger", 5, 50, 7).transform;
         var propeller = Add<PropellerScript>("Propeller");
+        OVRInput.Connect(OVRInput.Controller.RTouch);
+        OVRInput.SetAxis(OVRInput.Axis2D.PrimaryTouchpad, new Vector2(0.5f, -1));
 
         Engine.Step();
+        Assert.True(playerScript.joystick == new Vector3(0.5f, -1, 0));
         Assert.InRange(player.transform.eulerAngles.y, 90.6f, 90.8f);
         Assert.InRange(rig.transform.position.x, 5.99f, 6.01f);
         Assert.InRange(follow.transform.position.x, 9.99f, 10.01f);
