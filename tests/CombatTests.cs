@@ -64,18 +64,10 @@ public class CombatTests : GameTest
     }
 
     static Slider SliderOf(string name) => GameObject.Find(name + "Slider").GetComponent<Slider>();
-    static int Count(string name) => Engine_Count(name);
-    static int Engine_Count(string name)
-    {
-        int n = 0;
-        foreach (var t in Object_All()) if (t.name == name) n++;
-        return n;
-    }
-    static System.Collections.Generic.IEnumerable<GameObject> Object_All()
-    {
-        var all = (System.Collections.Generic.List<GameObject>)typeof(Engine).GetField("objects", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        return all.ToArray();
-    }
+    // Counts the live objects of that name, inactive ones too.
+    static int Count(string name) =>
+        ((System.Collections.Generic.List<GameObject>)typeof(Engine).GetField("objects", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+        .FindAll(o => o.name == name).Count;
 
     [Fact]
     public void J23_SpaceFiresMissileThatFliesAndScoresOneOnHit()

@@ -37,6 +37,16 @@ public class MissionTests : GameTest
         return story;
     }
 
+    // The result sign fades in, and the Hangar loads 2 s after the result.
+    void FadesInThenGoesToHangar(Image sign)
+    {
+        Engine.Run(1.9f);
+        Assert.True(sign.color.a > 0.9f);
+        Assert.Equal("", SceneManager.GetActiveScene().name);
+        Engine.Run(0.2f);
+        Assert.Equal("Hangar", SceneManager.GetActiveScene().name);
+    }
+
     [Fact]
     public void J29_LevelOneReachedThenLandingOnGrafzeppelinFadesInAndChangesScene()
     {
@@ -68,11 +78,7 @@ public class MissionTests : GameTest
         stuka.transform.position = new Vector3(0, 2, -500);
         Engine.Run(0.04f);
         Assert.True(GlobalVar.globalLandung);
-        Engine.Run(1.9f);
-        Assert.True(erfolgreich.color.a > 0.9f);
-        Assert.Equal("", SceneManager.GetActiveScene().name);
-        Engine.Run(0.2f);
-        Assert.Equal("Hangar", SceneManager.GetActiveScene().name);
+        FadesInThenGoesToHangar(erfolgreich);
     }
 
     [Fact]
@@ -89,11 +95,7 @@ public class MissionTests : GameTest
         Assert.Equal(5, GlobalVar.globalMenu);
         Assert.Equal(4, GlobalVar.globalNextLevel);
         Assert.Equal(70, GlobalVar.globalPunkte);
-        Engine.Run(1.9f);
-        Assert.True(fehlgeschlagen.color.a > 0.9f);
-        Assert.Equal("", SceneManager.GetActiveScene().name);
-        Engine.Run(0.2f);
-        Assert.Equal("Hangar", SceneManager.GetActiveScene().name);
+        FadesInThenGoesToHangar(fehlgeschlagen);
     }
 
     [Fact]
