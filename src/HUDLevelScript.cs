@@ -26,6 +26,7 @@ public class HUDLevelScript : MonoBehaviour
     void Start()
     {
         sLevel.text = GlobalVar.globalLevel.ToString();
+        nTmpPunkte = GlobalVar.globalPunkte;
     }
 
     // Update is called once per frame

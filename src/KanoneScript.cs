@@ -19,7 +19,7 @@ public class KanoneScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Space) || OVRInput.GetDown(OVRInput.Button.PrimaryIndexTrigger, OVRInput.Controller.Active) && !GlobalVar.globalViewScrollMenu)
+        if ((Input.GetKeyDown(KeyCode.Space) || OVRInput.GetDown(OVRInput.Button.PrimaryIndexTrigger, OVRInput.Controller.Active)) && !GlobalVar.globalViewScrollMenu)
         {
             GameObject go = Instantiate(hMissel, transform.position, transform.rotation);
             go.SetActive(true);

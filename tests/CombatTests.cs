@@ -76,6 +76,10 @@ public class CombatTests : GameTest
         var ziel = Obj("Ziel", 0, 5, 40);
         ziel.layer = 8;
         ziel.AddComponent<BoxCollider>().size = new Vector3(4, 4, 12);
+        GlobalVar.globalViewScrollMenu = true;
+        Key(KeyCode.Space);
+        Assert.Equal(0, GlobalVar.globalSchuss);
+        GlobalVar.globalViewScrollMenu = false;
         Key(KeyCode.Space);
         Assert.Equal(1, GlobalVar.globalSchuss);
         var clone = GameObject.Find("Missel(Clone)");

@@ -175,7 +175,9 @@ public class FlightTests : GameTest
         Add<MapPositionScript>("Map").Set("hStuka", stuka).Set("iStuka", marks[0]).Set("hGrafzeppelin", Obj("Grafzeppelin", 7, 0, 14))
             .Set("iGrafzeppelin", marks[1]).Set("hZielObjekt", Obj("Ziel", -70, 0, 0)).Set("iZielObjekt", marks[2]);
 
+        GlobalVar.globalPunkte = 260;
         Engine.Step();
+        Assert.Equal("", plus.text);
         Assert.Equal(50, slider.maxValue);
         Assert.True(signs[1].enabled && signs[3].enabled && !signs[0].enabled);
         Assert.Equal(0.8f, sound.volume);
@@ -201,7 +203,7 @@ public class FlightTests : GameTest
         Assert.Equal(0f, sound.volume);
         Assert.Equal("7", schuss.text);
         Assert.Equal("100", hoehe.text);
-        Assert.Equal("50", score.text);
+        Assert.Equal("310", score.text);
         Assert.Equal("+ 50", plus.text);
         Engine.Run(3);
         Assert.Equal(30, GlobalVar.globalLeben);

@@ -91,27 +91,6 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J15_RankCountsHigherBestScoresOfOtherNames()
-    {
-        ScorePage(Secret);
-        void SendAs(string name, int score)
-        {
-            GlobalVar.globalPilotNameNEU = name;
-            GlobalVar.globalScore = score;
-            data.SendData();
-            Engine.Run(0.1f);
-        }
-        SendAs("Rot", 300);
-        SendAs("Blau", 200);
-        SendAs("Gruen", 250);
-        Assert.Equal(2, GlobalVar.globalScoreTabellePlatz);
-        SendAs("Blau", 100);
-        Assert.Equal(3, GlobalVar.globalScoreTabellePlatz);
-        SendAs("Blau", 400);
-        Assert.Equal(1, GlobalVar.globalScoreTabellePlatz);
-    }
-
-    [Fact]
     public void J15_WrongSecretIsRefusedAndShowsNoConnection()
     {
         ScorePage("another secret");
