@@ -184,18 +184,19 @@ public class MissionTests : GameTest
         Assert.True(camera.transform.position == cockpitView.transform.position);
         Assert.Equal("Selected 1", info.text);
 
-        Key(KeyCode.Tab);
-        PointAt(entries[3]);
-        Engine.Step();
-        Key(KeyCode.Space);
+        void Choose(GameObject entry)
+        {
+            Key(KeyCode.Tab);
+            PointAt(entry);
+            Engine.Step();
+            Key(KeyCode.Space);
+        }
+        Choose(entries[3]);
         Assert.True(fly.activeSelf && !cockpit.activeSelf);
         Assert.True(camera.transform.position == flyView.transform.position);
         Assert.Equal("Selected 0", info.text);
 
-        Key(KeyCode.Tab);
-        PointAt(entries[2]);
-        Engine.Step();
-        Key(KeyCode.Space);
+        Choose(entries[2]);
         Assert.Equal("Selected 2", info.text);
         Assert.Equal("Level2", SceneManager.GetActiveScene().name);
     }
