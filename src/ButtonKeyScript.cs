@@ -11,7 +11,7 @@ public class ButtonKeyScript : MonoBehaviour {
 	void Start () {
 		mRenderer = GetComponent<SpriteRenderer>();
 		// Kept so OnVRExit can restore this color when the pointer leaves the button.
-		cOriginalColor = mRenderer.color;
+		cOriginalColor = mRenderer.material.color;
 	}
 	
 	void Update () {

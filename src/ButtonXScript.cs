@@ -10,7 +10,7 @@ public class ButtonXScript : MonoBehaviour {
 	void Start () {
 		mRenderer = GetComponent<SpriteRenderer>();
 		// Kept so OnVRExit can restore this color when the pointer leaves the button.
-		cOriginalColor = mRenderer.color;
+		cOriginalColor = mRenderer.material.color;
 	}
 	
 	void Update () {

@@ -22,7 +22,7 @@ public class CanvasScrollControl : MonoBehaviour
     void Update()
     {
         //Menu
-        if (Input.GetKeyDown(KeyCode.Tab) || OVRInput.Get(OVRInput.Button.Back, OVRInput.Controller.Active) || OVRInput.Get(OVRInput.Button.One, OVRInput.Controller.Active))
+        if (Input.GetKeyDown(KeyCode.Tab) || OVRInput.GetDown(OVRInput.Button.Back, OVRInput.Controller.Active) || OVRInput.GetDown(OVRInput.Button.One, OVRInput.Controller.Active))
         {
             isShowing = !isShowing;
             _menu.SetActive(isShowing);

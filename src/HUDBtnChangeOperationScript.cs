@@ -45,7 +45,7 @@ using UnityEngine;
 
             mRenderer = GetComponent<SpriteRenderer>();
 
-            cOriginalColor = mRenderer.color;
+            cOriginalColor = mRenderer.material.color;
 
         }
 

@@ -46,7 +46,7 @@ using UnityEngine.UI;
 
             mRenderer = GetComponent<SpriteRenderer>();
 
-            cOriginalColor = mRenderer.color;
+            cOriginalColor = mRenderer.material.color;
 
 
 

@@ -88,7 +88,7 @@ using UnityEngine;
 
             }
 
-            cOriginalColor = hButton.color;
+            cOriginalColor = hButton.material.color;
 
 
 

@@ -59,6 +59,9 @@ public class HUDPunkteScript : MonoBehaviour
     private float fadeTime = 1.0f;
     private YieldInstruction fadeInstruction = new YieldInstruction();
     private bool bIsFadein;
+    private bool bIsFadeAusgefuehrt;
+    private bool bIsFadeout;
+    private bool bIsChangeLevel;
 
     private int nTMPglobalZeit;
     private int nTMPglobalPunkte;
@@ -121,25 +124,37 @@ public class HUDPunkteScript : MonoBehaviour
             GlobalVar.globalPunkte = nTMPglobalPunkte;
             GlobalVar.globalMissionErfolg = false;
             GlobalVar.globalZielErreicht = 0;
-            StartCoroutine(FadeIn(hFehlgeschlagen));
-            StartCoroutine(ChangeLevel());
+            if (!bIsChangeLevel)
+            {
+                bIsChangeLevel = true;
+                StartCoroutine(FadeIn(hFehlgeschlagen));
+                StartCoroutine(ChangeLevel());
+            }
         }
 
         if (GlobalVar.globalMissionErfolg)
         {
-            StartCoroutine(FadeIn(hAusgefuehrt));
-            if (bIsFadein)
-                StartCoroutine(FadeOut(hAusgefuehrt));
-
-            if (GlobalVar.globalLandung)
+            if (!bIsFadeAusgefuehrt)
             {
+                bIsFadeAusgefuehrt = true;
+                StartCoroutine(FadeIn(hAusgefuehrt));
+            }
+            if (bIsFadein && !bIsFadeout)
+            {
+                bIsFadeout = true;
+                StartCoroutine(FadeOut(hAusgefuehrt));
+            }
+
+            if (GlobalVar.globalLandung && !bIsChangeLevel)
+            {
+                bIsChangeLevel = true;
                 StartCoroutine(FadeIn(hErfolgreich));
                 StartCoroutine(ChangeLevel());
             }
         }
         else
         {
-            GlobalVar.globalZeit = (int)Time.time + nTMPglobalZeit;
+            GlobalVar.globalZeit = (int)Time.timeSinceLevelLoad + nTMPglobalZeit;
         }
     }
 

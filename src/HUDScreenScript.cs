@@ -40,7 +40,7 @@ public class HUDScreenScript : MonoBehaviour
 
         GlobalVar.globalKompass = (int)hFlightModel.transform.localEulerAngles.y;
         GlobalVar.globalFlugHoehe = (int)Mathf.RoundToInt(hFlightModel.transform.position.y);
-        GlobalVar.globalHorizontX = (int)hFlightModel.transform.rotation.x;
+        GlobalVar.globalHorizontX = (int)hFlightModel.transform.rotation.eulerAngles.x;
 
         if (GlobalVar.globalLandung)
         {

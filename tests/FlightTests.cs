@@ -176,7 +176,9 @@ public class FlightTests : GameTest
             .Set("iGrafzeppelin", marks[1]).Set("hZielObjekt", Obj("Ziel", -70, 0, 0)).Set("iZielObjekt", marks[2]);
 
         GlobalVar.globalPunkte = 260;
+        stuka.transform.rotation = Quaternion.Euler(20, 0, 0);
         Engine.Step();
+        Assert.InRange(GlobalVar.globalHorizontX, 19, 20);
         Assert.Equal("", plus.text);
         Assert.Equal(50, slider.maxValue);
         Assert.True(signs[1].enabled && signs[3].enabled && !signs[0].enabled);

@@ -42,7 +42,7 @@ public class MissionTests : GameTest
     {
         Engine.Run(1.9f);
         Assert.True(sign.color.a > 0.9f);
-        Assert.Equal("", SceneManager.GetActiveScene().name);
+        Assert.NotEqual("Hangar", SceneManager.GetActiveScene().name);
         Engine.Run(0.2f);
         Assert.Equal("Hangar", SceneManager.GetActiveScene().name);
     }
@@ -79,15 +79,18 @@ public class MissionTests : GameTest
         Engine.Run(0.04f);
         Assert.True(GlobalVar.globalLandung);
         FadesInThenGoesToHangar(erfolgreich);
+        Assert.Equal(0, ausgefuehrt.color.a);
     }
 
     [Fact]
     public void J29_LifeUnderThreeFailsToPageFiveAndChangesScene()
     {
         GlobalVar.globalPunkte = 70;
-        Mission(4);
-        Story(4);
-        Engine.Step();
+        SceneManager.Register("Level4", () => { Mission(4); Story(4); });
+        Engine.Run(3);
+        SceneManager.LoadScene("Level4");
+        Engine.Run(0.04f);
+        Assert.Equal(0, GlobalVar.globalZeit);
         GlobalVar.globalPunkte = 90;
         GlobalVar.globalLeben = 2;
         Engine.Step();
@@ -176,6 +179,11 @@ public class MissionTests : GameTest
 
         Key(KeyCode.Tab);
         Assert.True(menu.activeSelf && infoMenu.activeSelf && GlobalVar.globalViewScrollMenu);
+        OVRInput.Press(OVRInput.Button.Back);
+        Engine.Run(0.04f);
+        OVRInput.Release(OVRInput.Button.Back);
+        Assert.False(menu.activeSelf || infoMenu.activeSelf);
+        Key(KeyCode.Tab);
         PointAt(entries[1]);
         Engine.Step();
         Assert.Equal(1, GlobalVar.globalScrollMenu);

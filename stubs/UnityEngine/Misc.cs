@@ -17,6 +17,7 @@ namespace UnityEngine
         public static float deltaTime => Engine.FrameTime;
         public static float fixedDeltaTime => Engine.FrameTime;
         public static float time => (float)Engine.time;
+        public static float timeSinceLevelLoad => (float)(Engine.time - Engine.levelTime);
     }
 
     public enum KeyCode { Tab, Escape, Space, P, UpArrow, DownArrow, RightArrow, LeftArrow }
