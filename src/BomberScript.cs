@@ -120,7 +120,7 @@ public class BomberScript : MonoBehaviour
 
         if (bTreffer == 1)
         {
-            GameObject tExplosion = Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+            GameObject tExplosion = Instantiate(hExplosion, transform.position, transform.rotation);
             tExplosion.SetActive(true);
 
             Destroy(tExplosion, 2.0f);

@@ -61,7 +61,7 @@ public class DockScript : MonoBehaviour
 
             if (bUntergang == false)
             {
-                GameObject tExplosion = Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+                GameObject tExplosion = Instantiate(hExplosion, transform.position, transform.rotation);
                 tExplosion.SetActive(true);
 
                 Destroy(tExplosion, 8.0f);

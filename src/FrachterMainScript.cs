@@ -74,7 +74,7 @@ public class FrachterMainScript : MonoBehaviour
         if (bTreffer)
         {
             // Spawned at the ship's own position, with no random offset.
-            GameObject hExplosion1 = Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+            GameObject hExplosion1 = Instantiate(hExplosion, transform.position, transform.rotation);
             hExplosion1.SetActive(true);
             Destroy(hExplosion1, 8);
 

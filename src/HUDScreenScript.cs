@@ -27,7 +27,6 @@ public class HUDScreenScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        hSlider.GetComponent<Slider>();
 
         hSlider.maxValue = GlobalVar.globalLeben;
         hSlider.value = GlobalVar.globalLeben;
@@ -39,7 +38,7 @@ public class HUDScreenScript : MonoBehaviour
         hSlider.value = GlobalVar.globalLeben;
 
         GlobalVar.globalKompass = (int)hFlightModel.transform.localEulerAngles.y;
-        GlobalVar.globalFlugHoehe = (int)Mathf.RoundToInt(hFlightModel.transform.position.y);
+        GlobalVar.globalFlugHoehe = Mathf.RoundToInt(hFlightModel.transform.position.y);
         GlobalVar.globalHorizontX = (int)hFlightModel.transform.rotation.eulerAngles.x;
 
         if (GlobalVar.globalLandung)

@@ -23,7 +23,7 @@ public class MisselScript : MonoBehaviour
         // bTreffer keeps a splash and an explosion from both firing.
         if (transform.position.y < 1 && bTreffer == false)
         {
-            GameObject explosionIns = (GameObject)Instantiate(hTrefferWasser, new Vector3(transform.position.x, 0.2f, transform.position.z), Quaternion.identity);
+            GameObject explosionIns = Instantiate(hTrefferWasser, new Vector3(transform.position.x, 0.2f, transform.position.z), Quaternion.identity);
             explosionIns.SetActive(true);
             Destroy(explosionIns, 2);
             bTreffer = true;
@@ -37,7 +37,7 @@ public class MisselScript : MonoBehaviour
        Collider[] hitColliders = Physics.OverlapSphere(transform.position, nExplosionRadius, hPlayerMask);
         for(int i=0;i< hitColliders.Length; i++){
         if(bTreffer == false){
-            GameObject explosionIns = (GameObject)Instantiate(hExplosion, transform.position, transform.rotation);
+            GameObject explosionIns = Instantiate(hExplosion, transform.position, transform.rotation);
             explosionIns.SetActive(true);
             Destroy(explosionIns, 4);
             // Hits on these four names award no point here.

@@ -54,7 +54,7 @@ public class POWMainScript : MonoBehaviour
         // Spawns one explosion, offset -20..+10 along z, then clears the flag.
         if (bTreffer){
             float TrefferMuster = Random.Range (0f, 30f);
-            GameObject explosionIns = (GameObject)Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z + (TrefferMuster-20)), transform.rotation);
+            GameObject explosionIns = Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z + (TrefferMuster-20)), transform.rotation);
             explosionIns.SetActive(true);
             Destroy(explosionIns, 8);
             bTreffer = false;
@@ -101,7 +101,7 @@ public class POWMainScript : MonoBehaviour
                 nUntergangY = 0.03f;
                 GlobalVar.globalPunkte = GlobalVar.globalPunkte + 500;
                 hFoam.gameObject.SetActive(false);
-                GameObject explosionInsPNT = (GameObject)Instantiate(hPunkte, transform.position, transform.rotation);
+                GameObject explosionInsPNT = Instantiate(hPunkte, transform.position, transform.rotation);
                 explosionInsPNT.SetActive(true);
                 Destroy(explosionInsPNT, 5);
                 bUntergang = true;

@@ -21,7 +21,7 @@ public class PlayerScript : MonoBehaviour
     void FixedUpdate()
     {
         //Player Get Input Touchpad
-        joystick = (Vector3)OVRInput.Get(OVRInput.Axis2D.PrimaryTouchpad, OVRInput.Controller.Active);
+        joystick = OVRInput.Get(OVRInput.Axis2D.PrimaryTouchpad, OVRInput.Controller.Active);
 
         //Player Rotate
         transform.eulerAngles = new Vector3(0, centerEye.transform.localEulerAngles.y, 0);

@@ -32,12 +32,12 @@ public class SiloScript : MonoBehaviour
         // The object is destroyed in the same call, so the 50 points and the counter are applied
         // once.
         if (hSlider.value < 5){  
-            GameObject explosionIns = (GameObject)Instantiate(hExplosion, transform.position, transform.rotation);
+            GameObject explosionIns = Instantiate(hExplosion, transform.position, transform.rotation);
             explosionIns.SetActive(true);
             Destroy(explosionIns, 8);   
             GlobalVar.globalPunkte = GlobalVar.globalPunkte + 50;    
             GlobalVar.globalZielObjekte = GlobalVar.globalZielObjekte +1;  
-            GameObject explosionInsPNT = (GameObject)Instantiate(hPunkte, transform.position, transform.rotation);
+            GameObject explosionInsPNT = Instantiate(hPunkte, transform.position, transform.rotation);
             explosionInsPNT.SetActive(true);
             Destroy(explosionInsPNT, 5);
             Destroy(this);

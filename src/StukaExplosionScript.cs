@@ -40,7 +40,7 @@ public class StukaExplosionScript : MonoBehaviour
         // and shows hStukaExplosion.
         if (GlobalVar.globalMissionFehlgeschlagen == true && bAbschuss == false)
         {
-            GameObject explosionIns = (GameObject)Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+            GameObject explosionIns = Instantiate(hExplosion, transform.position, transform.rotation);
             explosionIns.SetActive(true);
             Destroy(explosionIns, 2);
             hStukaModel.gameObject.SetActive(false);

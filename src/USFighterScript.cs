@@ -97,7 +97,7 @@ public class USFighterScript : MonoBehaviour
 
         if (bTreffer== 1)
         {
-            var clone = Instantiate(hExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+            var clone = Instantiate(hExplosion, transform.position, transform.rotation);
             clone.SetActive(true);
             // The explosion clone is removed after 2 seconds, and the points clone after 5.
             Destroy(clone, 2);            
