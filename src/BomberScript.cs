@@ -23,7 +23,7 @@ public class BomberScript : MonoBehaviour
     float nCoutTreffer = 0;
 
 
-    int bTreffer;
+    int nTreffer;
 
     bool bAbschuss;
     float nAbsturtzY;
@@ -37,7 +37,7 @@ public class BomberScript : MonoBehaviour
         hFire2.Stop();
 
         bAbschuss = false;
-        bTreffer = 0;
+        nTreffer = 0;
 
         nAbsturtzY = 0.0f;
     }
@@ -94,9 +94,9 @@ public class BomberScript : MonoBehaviour
             
             hProgressbar.gameObject.SetActive(false);
 
-            if (bTreffer == 0)
+            if (nTreffer == 0)
             {
-                bTreffer = 1;
+                nTreffer = 1;
             }
 
             if (bAbschuss == false)
@@ -118,14 +118,14 @@ public class BomberScript : MonoBehaviour
             }
         }
 
-        if (bTreffer == 1)
+        if (nTreffer == 1)
         {
             GameObject tExplosion = Instantiate(hExplosion, transform.position, transform.rotation);
             tExplosion.SetActive(true);
 
             Destroy(tExplosion, 2.0f);
 
-            bTreffer = 2;
+            nTreffer = 2;
         }
 
         if (bImFlug == true)

@@ -24,9 +24,9 @@ public class FlagMisselScript : MonoBehaviour
     {
         transform.Translate(new Vector3(0.0f, 0.0f, nMisselSpeed));
 
-        float d = Vector3.Distance(hFlieger.position, transform.position);
+        float distance = Vector3.Distance(hFlieger.position, transform.position);
 
-        if (d < nExplosionRadius)
+        if (distance < nExplosionRadius)
         {
             if (bTreffer == false)
             {

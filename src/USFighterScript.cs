@@ -30,7 +30,7 @@ public class USFighterScript : MonoBehaviour
     /// 0 means no explosion yet, 1 means one is due this step, and 2 means it has already been
     /// spawned, so it appears only once.
     /// </summary>
-    private int bTreffer = 0;
+    private int nTreffer = 0;
     private bool bAbschuss = false;
     private float nAbsturtzY = 0;
     private bool bTextureWechsel = false;
@@ -42,7 +42,7 @@ public class USFighterScript : MonoBehaviour
         hFire1.Stop();
 
         bAbschuss =  false;
-        bTreffer = 0;
+        nTreffer = 0;
         nAbsturtzY = 0;
     }
 
@@ -78,7 +78,7 @@ public class USFighterScript : MonoBehaviour
 
             hProgressbar.gameObject.SetActive(false);
             
-            if (bTreffer == 0) { bTreffer = 1; }
+            if (nTreffer == 0) { nTreffer = 1; }
             
             // The kill counter, the 200 points, the sound and the points popup happen once per
             // fighter.
@@ -95,13 +95,13 @@ public class USFighterScript : MonoBehaviour
             }
         }
 
-        if (bTreffer== 1)
+        if (nTreffer== 1)
         {
             var clone = Instantiate(hExplosion, transform.position, transform.rotation);
             clone.SetActive(true);
             // The explosion clone is removed after 2 seconds, and the points clone after 5.
             Destroy(clone, 2);            
-            bTreffer = 2;
+            nTreffer = 2;
         }
 
 

@@ -14,11 +14,11 @@ public class Waypoint3MoveScript : MonoBehaviour
 
         // The yaw difference to the target becomes a negative roll, so the plane banks into the
         // turn.
-        float ll = hTarget.transform.localEulerAngles.y - transform.localEulerAngles.y;
+        float nRoll = hTarget.transform.localEulerAngles.y - transform.localEulerAngles.y;
 
         transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 1.5f);
 
         // Keeps the pitch and yaw from the slerp and replaces only the roll.
-        transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, transform.localEulerAngles.y, -ll);
+        transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, transform.localEulerAngles.y, -nRoll);
     }
 }
