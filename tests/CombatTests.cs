@@ -70,7 +70,7 @@ public class CombatTests : GameTest
         .FindAll(o => o.name == name).Count;
 
     [Fact]
-    public void J23_SpaceFiresMissileThatFliesAndScoresOneOnHit()
+    public void SpaceFiresMissileThatFliesAndScoresOneOnHit()
     {
         Gun(mask: 1 << 8);
         var ziel = Obj("Ziel", 0, 5, 40);
@@ -99,7 +99,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J23_NamedObjectsExplodeWithoutPoint()
+    public void NamedObjectsExplodeWithoutPoint()
     {
         Gun(mask: 1 << 8);
         var ziel = Obj("rotersand", 0, 5, 40);
@@ -115,7 +115,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J23_HitWithoutMaskColliderInReachDoesNothing()
+    public void HitWithoutMaskColliderInReachDoesNothing()
     {
         Gun(mask: 1 << 8);
         Obj("Ziel", 0, 5, 40).AddComponent<BoxCollider>().size = new Vector3(4, 4, 12);
@@ -127,7 +127,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J23_MissileUnderHeightOneSplashes()
+    public void MissileUnderHeightOneSplashes()
     {
         Gun(y: 0.5f);
         Key(KeyCode.Space);
@@ -142,7 +142,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J24_GroundTargetsLoseLifePerHitThenExplodeScoreCountAndGo()
+    public void GroundTargetsLoseLifePerHitThenExplodeScoreCountAndGo()
     {
         Gun(-20); Gun(0); Gun(20);
         var barrak = Target<BarrakScript>("Barrak", -20);
@@ -171,7 +171,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J25_ShipsBurnSinkOnceWithTheirPointsAndGoDeepDown()
+    public void ShipsBurnSinkOnceWithTheirPointsAndGoDeepDown()
     {
         var ships = new MonoBehaviour[]
         {
@@ -205,7 +205,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J26_AircraftAreShotDownOnceFallAndAreRemoved()
+    public void AircraftAreShotDownOnceFallAndAreRemoved()
     {
         var bomber = Target<BomberScript>("Bomber", -10, factor: 25).Set("bImFlug", true);
         var fighter = Target<USFighterScript>("Fighter", 10);
@@ -238,7 +238,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J27_FlakInRangeTurnsToPlayerFiresEveryLadezeitPlusOneFramesAndHits()
+    public void FlakInRangeTurnsToPlayerFiresEveryLadezeitPlusOneFramesAndHits()
     {
         var player = Obj("Stuka", 100, 0, 0);
         var flak = Flak<FlakScript>(player);
@@ -258,7 +258,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J27_FlakOutOfRangeHoldsFire()
+    public void FlakOutOfRangeHoldsFire()
     {
         var player = Obj("Stuka", 0, 0, 450);
         Flak<FlakScript>(player);
@@ -267,7 +267,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J27_EveryThirdFlakHitCostsALife()
+    public void EveryThirdFlakHitCostsALife()
     {
         GlobalVar.globalMisselFlackLadezeit = 4;
         Flak<FlakScript>(Obj("Stuka", 0, 0, 100));
@@ -279,7 +279,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J27_FlakFliegerReadsRangeAtStartAndGoesUnderHeightTen()
+    public void FlakFliegerReadsRangeAtStartAndGoesUnderHeightTen()
     {
         var player = Obj("Stuka", 0, 20, 250);
         var flak = Flak<FlakFliegerScript>(player, 20);
@@ -293,7 +293,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J27_FlakPortIsDestroyedForTwoHundred()
+    public void FlakPortIsDestroyedForTwoHundred()
     {
         var port = Target<FlakPortScript>("FlakPort", 0, factor: 50);
         port.Set("hFlieger", Obj("Stuka", 0, 0, 1000).transform).Set("pSchuss", port.gameObject.AddComponent<ParticleSystem>())
@@ -306,7 +306,7 @@ public class CombatTests : GameTest
     }
 
     [Fact]
-    public void J33_ExplosionsPlayWhenActivatedRestartParticlesAndPickOneOfFourClips()
+    public void ExplosionsPlayWhenActivatedRestartParticlesAndPickOneOfFourClips()
     {
         var sounds = new System.Type[] { typeof(ExplosionScript), typeof(FlakExplosionScript), typeof(FlugExplosionScript), typeof(ShipExplosionScript), typeof(SiloExplosionScript) };
         foreach (var type in sounds)

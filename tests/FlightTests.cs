@@ -25,7 +25,7 @@ public class FlightTests : GameTest
     static float Signed(float angle) => angle > 180 ? angle - 360 : angle;
 
     [Fact]
-    public void J20_ArrowKeysTurnAndPitchEngineRudderElevatorAndSoundsFollow()
+    public void ArrowKeysTurnAndPitchEngineRudderElevatorAndSoundsFollow()
     {
         var flight = Aircraft();
         var body = flight.GetComponent<Rigidbody>();
@@ -44,7 +44,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J20_LiftFadesWithHeight()
+    public void LiftFadesWithHeight()
     {
         var low = Aircraft(0, 0).GetComponent<Rigidbody>();
         var high = Aircraft(500, 300).GetComponent<Rigidbody>();
@@ -54,7 +54,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J20_ThrustIsTwoPercentAfterFailedMission()
+    public void ThrustIsTwoPercentAfterFailedMission()
     {
         var body = Aircraft().GetComponent<Rigidbody>();
         Engine.Step();
@@ -66,7 +66,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J20_ForwardKeyIsIgnoredUntilTheAircraftLeavesTheGround()
+    public void ForwardKeyIsIgnoredUntilTheAircraftLeavesTheGround()
     {
         var flight = Aircraft();
         flight.gameObject.AddComponent<BoxCollider>();
@@ -91,7 +91,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J21_TouchTiltSteersAndInvertedControlReversesIt()
+    public void TouchTiltSteersAndInvertedControlReversesIt()
     {
         Assert.True(TurnRate(OVRInput.Controller.RTouch, 90) < -0.5f);
         Engine.Reset();
@@ -100,7 +100,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J21_ProfiSteersHarder()
+    public void ProfiSteersHarder()
     {
         float normal = TurnRate(OVRInput.Controller.RTouch, 90);
         Engine.Reset();
@@ -109,7 +109,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J21_TouchDeadZoneIsWiderThanTheRemotes()
+    public void TouchDeadZoneIsWiderThanTheRemotes()
     {
         Assert.Equal(0f, TurnRate(OVRInput.Controller.RTouch, 1));
         Engine.Reset();
@@ -117,7 +117,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J22_CamerasRigWaterAndPropellerFollowTurnAndSpin()
+    public void CamerasRigWaterAndPropellerFollowTurnAndSpin()
     {
         var eye = Obj("CenterEye");
         eye.transform.localEulerAngles = new Vector3(0, 90, 0);
@@ -155,7 +155,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J28_HeightWarningsCostLifeLandingShowsGreenAndTextsFollow()
+    public void HeightWarningsCostLifeLandingShowsGreenAndTextsFollow()
     {
         var stuka = Obj("Stuka", 35, 1, 70);
         var body = stuka.AddComponent<Rigidbody>();
@@ -212,7 +212,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J31_StartTextureDamagedTextureFireAndExplosionOnFailure()
+    public void StartTextureDamagedTextureFireAndExplosionOnFailure()
     {
         GlobalVar.globalTexture = 3;
         var model = Obj("StukaModel");
@@ -255,7 +255,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J32_UnitsMoveTurnPulseAndScroll()
+    public void UnitsMoveTurnPulseAndScroll()
     {
         var zeppelin = Add<GrafZeppelinMainScript>("Grafzeppelin");
         var ship = Add<ShipXZMoveScript>("Ship").Set("nSpeed", 5f);
@@ -284,7 +284,7 @@ public class FlightTests : GameTest
     }
 
     [Fact]
-    public void J32_WaypointUnitsFollowTheirPointsAndGizmosDrawThem()
+    public void WaypointUnitsFollowTheirPointsAndGizmosDrawThem()
     {
         var points = new System.Collections.Generic.List<Transform> { Obj("P0").transform, Obj("P1", 0, 0, 3).transform, Obj("P2", 3, 0, 3).transform };
         var walker = Add<Waypoint1MoveScript>("Walker", 9, 9, 9).Set("points", points);

@@ -9,7 +9,7 @@ public class HangarTests : GameTest
     static void Languages() => Add<LanguageTexte>("Language");
 
     [Fact]
-    public void J2_SplashMovesLogoColourToTargetThenLoadsScene()
+    public void SplashMovesLogoColourToTargetThenLoadsScene()
     {
         SceneManager.Register("Intro", () => new GameObject("IntroRoot"));
         var logo = Add<Image>("Logo");
@@ -25,7 +25,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J3_IntroStoryShowsSpriteAndExplosionsAfterThreeSeconds()
+    public void IntroStoryShowsSpriteAndExplosionsAfterThreeSeconds()
     {
         var parts = new GameObject[5];
         for (int i = 0; i < 5; i++) parts[i] = Obj("Part" + i, active: false);
@@ -38,7 +38,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J4_HandAimsRaySendsMoveEnterExitAndHidesPointerWithoutHit()
+    public void HandAimsRaySendsMoveEnterExitAndHidesPointerWithoutHit()
     {
         MakeHand();
         var helpA = Label("HelpA"); var helpB = Label("HelpB"); var helpGo = Label("HelpGo");
@@ -77,7 +77,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J5_PagesFollowGlobalMenuAndButtonsSwitchAndSlideMenuBack()
+    public void PagesFollowGlobalMenuAndButtonsSwitchAndSlideMenuBack()
     {
         Languages();
         MakeHand();
@@ -120,7 +120,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J6_TextsAreGermanByDefaultAndEnglishWithLanguageOne()
+    public void TextsAreGermanByDefaultAndEnglishWithLanguageOne()
     {
         Text[] Scene()
         {
@@ -157,7 +157,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J6_JudgementFollowsOrden()
+    public void JudgementFollowsOrden()
     {
         string[][] judgements =
         {
@@ -176,7 +176,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J7_OperationButtonSetsOperationAndItsPanelAloneShows()
+    public void OperationButtonSetsOperationAndItsPanelAloneShows()
     {
         MakeHand();
         var panels = new[] { Obj("Drill"), Obj("Hungertot"), Obj("Feuerwerk") };
@@ -192,7 +192,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J8_SettingButtonsToggleFlagsAndSignsFollow()
+    public void SettingButtonsToggleFlagsAndSignsFollow()
     {
         Languages();
         MakeHand();
@@ -225,7 +225,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J9_SquadronButtonSetsTextureModelShowsItAndTurnsOnPageTwoOnly()
+    public void SquadronButtonSetsTextureModelShowsItAndTurnsOnPageTwoOnly()
     {
         MakeHand();
         var model = Obj("Stuka");
@@ -251,7 +251,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J10_LevelButtonsShowGoAndCheckAndOnlyTheActiveOneStartsItsBriefing()
+    public void LevelButtonsShowGoAndCheckAndOnlyTheActiveOneStartsItsBriefing()
     {
         MakeHand();
         GlobalVar.globalLevel = 1;
@@ -281,7 +281,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J11_BriefingShowsTheLevelsTextAndPicture()
+    public void BriefingShowsTheLevelsTextAndPicture()
     {
         Languages();
         GlobalVar.globalLevel = 5;
@@ -297,7 +297,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J11_HudVarShowsPanelsNamedByEditMenuInIntroSceneOnly()
+    public void HudVarShowsPanelsNamedByEditMenuInIntroSceneOnly()
     {
         GameObject gedenken = null, briefing = null, levelA = null;
         Text text = null;
@@ -348,7 +348,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J12_IntermediateResultScoresAwardsMedalShowsAndSavesNextLevel()
+    public void IntermediateResultScoresAwardsMedalShowsAndSavesNextLevel()
     {
         GlobalVar.globalLevel = 3;
         GlobalVar.globalScore = 100; GlobalVar.globalPunkte = 50; GlobalVar.globalLeben = 40;
@@ -379,7 +379,7 @@ public class HangarTests : GameTest
     [InlineData(10, 2, 1)]
     [InlineData(0, 0, 1)]
     [InlineData(2, 5, 3)]
-    public void J12_MedalThresholdsAtSixtyAndThirtyPercent(int schuss, int treffer, int orden)
+    public void MedalThresholdsAtSixtyAndThirtyPercent(int schuss, int treffer, int orden)
     {
         GlobalVar.globalSchuss = schuss;
         GlobalVar.globalTreffer = treffer;
@@ -391,7 +391,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J12_SaveOverwritesALongerOldFile()
+    public void SaveOverwritesALongerOldFile()
     {
         File.WriteAllText(SaveFile, new string('x', 200));
         GlobalVar.globalLevel = 1;
@@ -401,7 +401,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J13_FinalResultShowsScoreAndResetsTheFile()
+    public void FinalResultShowsScoreAndResetsTheFile()
     {
         Languages();
         File.WriteAllText(SaveFile, "{\"nScore\":900,\"sName\":\"Ace\",\"nLevel\":12}");
@@ -424,7 +424,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J14_SavedGameIsLoadedAtSceneStart()
+    public void SavedGameIsLoadedAtSceneStart()
     {
         File.WriteAllText(SaveFile, "{\"nScore\":321,\"sName\":\"Ace\",\"nLevel\":5}");
         Continue();
@@ -436,7 +436,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J14_LevelUnderTwoGoesToHangar()
+    public void LevelUnderTwoGoesToHangar()
     {
         File.WriteAllText(SaveFile, "{\"nScore\":0,\"sName\":\"Pilot\",\"nLevel\":1}");
         Continue();
@@ -444,7 +444,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J14_MissingFileLogsErrorAndKeepsValues()
+    public void MissingFileLogsErrorAndKeepsValues()
     {
         GlobalVar.globalLevel = 3;
         Continue();
@@ -455,7 +455,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J17_OnlineDocsButtonShowsLabelAndOpensUrl()
+    public void OnlineDocsButtonShowsLabelAndOpensUrl()
     {
         Languages();
         MakeHand();
@@ -469,7 +469,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J18_EscapeShowsQuitLayerCancelHidesItEndQuits()
+    public void EscapeShowsQuitLayerCancelHidesItEndQuits()
     {
         Languages();
         MakeHand();
@@ -498,7 +498,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J18_EndSceneQuitsAfterSixSeconds()
+    public void EndSceneQuitsAfterSixSeconds()
     {
         Add<SceneEndeScript>("Ende");
         Engine.Run(60);
@@ -506,7 +506,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J19_TooltipShowsOnHoverAndDoorEasesOpenOnClick()
+    public void TooltipShowsOnHoverAndDoorEasesOpenOnClick()
     {
         MakeHand();
         var help = Label(); var tip = Label();
@@ -528,7 +528,7 @@ public class HangarTests : GameTest
     }
 
     [Fact]
-    public void J34_PWritesTheCaptureIntoThePersistentDataFolder()
+    public void PWritesTheCaptureIntoThePersistentDataFolder()
     {
         var capture = Add<I360Script>("Capture");
         Key(KeyCode.P);

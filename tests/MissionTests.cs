@@ -48,7 +48,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void J29_LevelOneReachedThenLandingOnGrafzeppelinFadesInAndChangesScene()
+    public void LevelOneReachedThenLandingOnGrafzeppelinFadesInAndChangesScene()
     {
         Mission(1);
         var story = Story(1);
@@ -83,7 +83,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void J29_LifeUnderThreeFailsToPageFiveAndChangesScene()
+    public void LifeUnderThreeFailsToPageFiveAndChangesScene()
     {
         GlobalVar.globalPunkte = 70;
         SceneManager.Register("Level4", () => { Mission(4); Story(4); });
@@ -102,7 +102,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void J29_LeavingTheCarrierEndsTheLanding()
+    public void LeavingTheCarrierEndsTheLanding()
     {
         Mission(1);
         Obj("Grafzeppelin", 0, 50, 0).AddComponent<BoxCollider>();
@@ -116,7 +116,7 @@ public class MissionTests : GameTest
     [Theory]
     [InlineData(2)] [InlineData(3)] [InlineData(4)] [InlineData(5)] [InlineData(6)] [InlineData(7)]
     [InlineData(8)] [InlineData(9)] [InlineData(10)] [InlineData(11)] [InlineData(12)]
-    public void J29_EachLevelsGoalSetsNextLevelAndPage(int level)
+    public void EachLevelsGoalSetsNextLevelAndPage(int level)
     {
         GlobalVar.globalUntergang = 3;
         GlobalVar.globalZielObjekte = 3;
@@ -142,7 +142,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void J29_ProfiSettingWidensFlakRange()
+    public void ProfiSettingWidensFlakRange()
     {
         GlobalVar.globalOperationProfie = true;
         Mission(12);
@@ -153,7 +153,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void J30_TabShowsMenuPointingSelectsAndSpaceSwitchesViewOrScene()
+    public void TabShowsMenuPointingSelectsAndSpaceSwitchesViewOrScene()
     {
         MakeHand();
         SceneManager.Register("Level2", () => new GameObject("Level2Root"));

@@ -70,7 +70,7 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J15_KeysTypeNameXClearsSendStoresScoreAndShowsRank()
+    public void KeysTypeNameXClearsSendStoresScoreAndShowsRank()
     {
         ScorePage(Secret);
         Assert.Equal("Keine Verbindung", verbindung.text);
@@ -91,7 +91,7 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J15_WrongSecretIsRefusedAndShowsNoConnection()
+    public void WrongSecretIsRefusedAndShowsNoConnection()
     {
         ScorePage("another secret");
         Type("ACE");
@@ -103,7 +103,7 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J15_NoServerShowsNoConnection()
+    public void NoServerShowsNoConnection()
     {
         ScorePage(null);
         Type("ACE");
@@ -114,7 +114,7 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J15_HashIsLowerCaseHexMd5()
+    public void HashIsLowerCaseHexMd5()
     {
         var script = Add<DataSendScript>("DataSend");
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", script.Md5Sum("abc"));
@@ -130,14 +130,14 @@ public class ScoreTests : GameTest
     }
 
     [Fact]
-    public void J16_PingIsAnsweredByTheServer()
+    public void PingIsAnsweredByTheServer()
     {
         Ping(Secret);
         Assert.Contains("Ping OK: " + data.sPingURL + "pid=", output.ToString());
     }
 
     [Fact]
-    public void J16_PingWithoutServerIsNotOk()
+    public void PingWithoutServerIsNotOk()
     {
         Ping(null);
         Assert.Contains("Ping not OK: ", output.ToString());

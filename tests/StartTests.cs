@@ -5,7 +5,7 @@ using Xunit;
 public class StartTests : GameTest
 {
     [Fact]
-    public void J1_StoreCheckFailsShowsQuitLayerAndQuitsAfterFourSeconds()
+    public void StoreCheckFailsShowsQuitLayerAndQuitsAfterFourSeconds()
     {
         SceneManager.Register(IntroScene.Name, IntroScene.Build);
         SceneManager.LoadScene(IntroScene.Name);
